@@ -1,0 +1,31 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+using GUILibraryInterfaces.BaseClassContainer;
+using GUILibraryInterfaces.DialogBox;
+
+namespace SamplePanels
+{
+    // One label whose text comes from SamplePanel.resx and SamplePanel.fr.resx.
+    public class SamplePanel : PanelContainer
+    {
+        public SamplePanel()
+        {
+            Label label1 = new Label();
+            label1.Name = "label1";
+            new ComponentResourceManager(typeof(SamplePanel)).ApplyResources(label1, "label1");
+            Controls.Add(label1);
+        }
+    }
+
+    public class TitledDialog : PSDialogBoxGeneric
+    {
+        public TitledDialog()
+        {
+            Title = "Sample title";
+        }
+    }
+
+    public class UntitledDialog : PSDialogBoxGeneric
+    {
+    }
+}

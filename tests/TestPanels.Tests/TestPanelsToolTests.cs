@@ -1,0 +1,179 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+// The tests share one display and the thread's UI culture and working folder.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TestPanels.Tests
+{
+    public class TestPanelsToolTests
+    {
+        internal static readonly string SampleDll = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SamplePanels.dll");
+
+        [Fact]
+        public void Start_ShowsTabsAndLanguageList()
+        {
+            using (TestPanelsTool tool = Start())
+            {
+                Assert.Equal("Test Panels", tool.Text);
+                Assert.Equal(new[] { "Test Culture", "DialogBox " }, Find<TabControl>(tool, "tabControl1").TabPages.Cast<TabPage>().Select(page => page.Text));
+                ComboBox languages = Find<ComboBox>(tool, "comboLanguage");
+                Assert.Equal(7, languages.Items.Count);
+                Assert.Equal(CultureInfo.InvariantCulture, languages.SelectedItem);
+            }
+        }
+
+        [Fact]
+        public void LoadPanel_HostsPickedControl_AndNothingWhenCancelled()
+        {
+            using (TestPanelsTool tool = Start())
+            {
+                Control container = Find<Control>(tool, "panelContainer");
+                LoadSamplePanel(tool, DialogResult.Cancel);
+                Assert.Empty(container.Controls);
+
+                LoadSamplePanel(tool, DialogResult.OK);
+                Control panel = Assert.Single(container.Controls.Cast<Control>());
+                Assert.Equal("SamplePanels.SamplePanel", panel.GetType().FullName);
+                Assert.Same(panel, Find<PropertyGrid>(tool, "propertyGrid1").SelectedObject);
+            }
+        }
+
+        [Fact]
+        public void ChangeLanguage_SwitchesLoadedPanel()
+        {
+            CultureInfo uiCulture = Thread.CurrentThread.CurrentUICulture;
+            try
+            {
+                using (TestPanelsTool tool = Start())
+                {
+                    Control panel = LoadSamplePanel(tool, DialogResult.OK);
+                    ComboBox languages = Find<ComboBox>(tool, "comboLanguage");
+
+                    languages.SelectedItem = languages.Items.Cast<CultureInfo>().Single(culture => culture.Name == "fr");
+                    Assert.Equal("Bonjour", panel.Controls["label1"].Text);
+                    languages.SelectedItem = CultureInfo.InvariantCulture;
+                    Assert.Equal("Hello", panel.Controls["label1"].Text);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentUICulture = uiCulture;
+            }
+        }
+
+        [Fact]
+        public void CreateDialogBoxList_WritesTitledDialogsOfWorkingFolder()
+        {
+            string workingFolder = Environment.CurrentDirectory;
+            string withDll = NewFolder();
+            File.Copy(SampleDll, Path.Combine(withDll, "SamplePanels.dll"));
+            try
+            {
+                using (TestPanelsTool tool = Start())
+                {
+                    Find<TabControl>(tool, "tabControl1").SelectedIndex = 1;
+                    ListBox list = Find<ListBox>(tool, "listBox1");
+
+                    Environment.CurrentDirectory = NewFolder();
+                    CreateDialogBoxList(tool);
+                    Assert.Empty(list.Items);
+                    Assert.False(File.Exists("dialogBoxList.csv"));
+
+                    Environment.CurrentDirectory = withDll;
+                    CreateDialogBoxList(tool);
+                    Assert.Equal(new[] { "SamplePanels.TitledDialog;Sample title" }, File.ReadAllLines("dialogBoxList.csv"));
+                }
+            }
+            finally
+            {
+                Environment.CurrentDirectory = workingFolder;
+            }
+        }
+
+        internal static string NewFolder()
+        {
+            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+        }
+
+        private static TestPanelsTool Start()
+        {
+            TestPanelsTool tool = new TestPanelsTool();
+            tool.Show();
+            return tool;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        private static IEnumerable<T> All<T>(Control parent) where T : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                if (child is T)
+                {
+                    yield return (T)child;
+                }
+                foreach (T grandChild in All<T>(child))
+                {
+                    yield return grandChild;
+                }
+            }
+        }
+
+        // "Load panel ...": the sample DLL is opened and the sample panel picked, then the
+        // select dialog is closed with the given result. Returns the hosted control, if any.
+        private static Control LoadSamplePanel(TestPanelsTool tool, DialogResult result)
+        {
+            AnswerDialogs(
+                openFile =>
+                {
+                    All<ComboBox>(openFile).Single(fileName => fileName.DropDownStyle == ComboBoxStyle.DropDown).Text = SampleDll;
+                    All<Button>(openFile).First(button => button.Text == "Open").PerformClick();
+                },
+                select =>
+                {
+                    All<ListBox>(select).Single().SelectedItem = "SamplePanels.SamplePanel";
+                    select.DialogResult = result;
+                });
+            Find<Button>(tool, "buttonLoadPanel").PerformClick();
+            return Find<Control>(tool, "panelContainer").Controls.Cast<Control>().SingleOrDefault();
+        }
+
+        private static void CreateDialogBoxList(TestPanelsTool tool)
+        {
+            AnswerDialogs(message => message.Close());
+            Find<Button>(tool, "createDialogBoxListButton").PerformClick();
+        }
+
+        // Answers, in order, each modal dialog that the next click opens, as a user would.
+        private static void AnswerDialogs(params Action<Form>[] answers)
+        {
+            Queue<Action<Form>> pending = new Queue<Action<Form>>(answers);
+            Form answered = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Modal && form.Visible);
+                if (dialog != null && dialog != answered)
+                {
+                    answered = dialog;
+                    pending.Dequeue()(dialog);
+                    if (pending.Count == 0)
+                    {
+                        timer.Dispose();
+                    }
+                }
+            };
+            timer.Start();
+        }
+    }
+}
