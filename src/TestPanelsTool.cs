@@ -30,34 +30,38 @@ namespace TestPanels
 
         private void buttonLoadPanel_Click(object sender, EventArgs e)
         {
-            OpenFileDialog openFileDialog1 = new OpenFileDialog();
-
-            openFileDialog1.InitialDirectory = Application.ExecutablePath;
-            openFileDialog1.Filter = "Assembly of controls Files|*.dll";
-
-            if( openFileDialog1.ShowDialog() == DialogResult.OK)
+            using (OpenFileDialog openFileDialog1 = new OpenFileDialog())
             {
-                 assemblyDialogFileName = openFileDialog1.FileName;
-                 Type[] types = CSUtils.GetAssemblyTypes(openFileDialog1.FileName);
-                 if (types.Length > 0)
-                 {
-                     Type selectedType = DisplaySelectControlToDisplay(types);
-                     if (selectedType != null)
+                openFileDialog1.InitialDirectory = Path.GetDirectoryName(Application.ExecutablePath);
+                openFileDialog1.Filter = "Assembly of controls Files|*.dll";
+
+                if( openFileDialog1.ShowDialog() == DialogResult.OK)
+                {
+                     assemblyDialogFileName = openFileDialog1.FileName;
+                     Type[] types = CSUtils.GetAssemblyTypes(openFileDialog1.FileName);
+                     if (types.Length > 0)
                      {
-                         // The selected type needs a parameterless constructor and must be a
-                         // Control, or this line throws.
-                         loadedControl = (Control)Activator.CreateInstance(selectedType);
-                         if (loadedControl != null)
+                         Type selectedType = DisplaySelectControlToDisplay(types);
+                         if (selectedType != null)
                          {
-                             loadedControl.SizeChanged +=new EventHandler(OnPanelSizeChanged);
-                             // Only one panel is hosted at a time; the previous one is removed
-                             // first.
-                             panelContainer.Controls.Clear();
-                             panelContainer.Controls.Add(loadedControl);
-                             propertyGrid1.SelectedObject = loadedControl;
+                             // The selected type needs a parameterless constructor and must be a
+                             // Control, or this line throws.
+                             loadedControl = (Control)Activator.CreateInstance(selectedType);
+                             if (loadedControl != null)
+                             {
+                                 loadedControl.SizeChanged +=new EventHandler(OnPanelSizeChanged);
+                                 // Only one panel is hosted at a time; the previous one is removed
+                                 // and disposed first.
+                                 while (panelContainer.Controls.Count > 0)
+                                 {
+                                     panelContainer.Controls[0].Dispose();
+                                 }
+                                 panelContainer.Controls.Add(loadedControl);
+                                 propertyGrid1.SelectedObject = loadedControl;
+                             }
                          }
                      }
-                 }
+                }
             }
         }
 
@@ -91,9 +95,11 @@ namespace TestPanels
         }
         private Type DisplaySelectControlToDisplay(Type[] types)
         {
-            SelectControlDialogBox selectControlDB = new SelectControlDialogBox(types);
-            selectControlDB.ShowDialog();
-            return selectControlDB.GetSelectedType();
+            using (SelectControlDialogBox selectControlDB = new SelectControlDialogBox(types))
+            {
+                selectControlDB.ShowDialog();
+                return selectControlDB.GetSelectedType();
+            }
         }
 
         private void createDialogBoxListButton_Click(object sender, EventArgs e)
@@ -138,18 +144,20 @@ namespace TestPanels
                         {
                             try
                             {
-                                Control psDialogBox = (Control)Activator.CreateInstance(t);
-                                if( psDialogBox != null)
+                                using (Control psDialogBox = (Control)Activator.CreateInstance(t))
                                 {
-                                    string line= string.Empty;
-                                    String t2 = (String)titleUIConvertible.InvokeMember("Title", flags, null, psDialogBox, null);
-                                    // Dialogs with a null or empty title are left out.
-                                    if (!string.IsNullOrEmpty(t2))
+                                    if( psDialogBox != null)
                                     {
-                                        // Each line is the full type name and the title separated
-                                        // by a semicolon, for example "Ns.OpenDialog;Open file".
-                                        line = t.FullName+";" + t2;
-                                        listBox1.Items.Add(line);
+                                        string line= string.Empty;
+                                        String t2 = (String)titleUIConvertible.InvokeMember("Title", flags, null, psDialogBox, null);
+                                        // Dialogs with a null or empty title are left out.
+                                        if (!string.IsNullOrEmpty(t2))
+                                        {
+                                            // Each line is the full type name and the title separated
+                                            // by a semicolon, for example "Ns.OpenDialog;Open file".
+                                            line = t.FullName+";" + t2;
+                                            listBox1.Items.Add(line);
+                                        }
                                     }
                                 }
                             }

@@ -19,9 +19,22 @@ namespace SamplePanels
 
     public class TitledDialog : PSDialogBoxGeneric
     {
+        // Instances created and not yet disposed.
+        public static int Undisposed;
+
         public TitledDialog()
         {
             Title = "Sample title";
+            Undisposed++;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && !IsDisposed)
+            {
+                Undisposed--;
+            }
+            base.Dispose(disposing);
         }
     }
 

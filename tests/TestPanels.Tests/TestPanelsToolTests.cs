@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -38,10 +39,17 @@ namespace TestPanels.Tests
                 LoadSamplePanel(tool, DialogResult.Cancel);
                 Assert.Empty(container.Controls);
 
-                LoadSamplePanel(tool, DialogResult.OK);
+                Control first = LoadSamplePanel(tool, DialogResult.OK);
+                List<Form> dialogs = new List<Form>();
+                LoadSamplePanel(tool, DialogResult.OK, dialogs);
                 Control panel = Assert.Single(container.Controls.Cast<Control>());
                 Assert.Equal("SamplePanels.SamplePanel", panel.GetType().FullName);
                 Assert.Same(panel, Find<PropertyGrid>(tool, "propertyGrid1").SelectedObject);
+                // The replaced panel and the select dialog are disposed; the open-file dialog
+                // started in the program's folder.
+                Assert.True(first.IsDisposed);
+                Assert.True(dialogs[1].IsDisposed);
+                Assert.Equal(Path.GetFileName(Path.GetDirectoryName(Application.ExecutablePath)), dialogs[0].Tag);
             }
         }
 
@@ -87,8 +95,12 @@ namespace TestPanels.Tests
                     Assert.False(File.Exists("dialogBoxList.csv"));
 
                     Environment.CurrentDirectory = withDll;
+                    FieldInfo undisposedField = Assembly.LoadFrom(Path.Combine(withDll, "SamplePanels.dll")).GetType("SamplePanels.TitledDialog").GetField("Undisposed");
+                    object undisposed = undisposedField.GetValue(null);
                     CreateDialogBoxList(tool);
                     Assert.Equal(new[] { "SamplePanels.TitledDialog;Sample title" }, File.ReadAllLines("dialogBoxList.csv"));
+                    // The dialog created to read its title is disposed.
+                    Assert.Equal(undisposed, undisposedField.GetValue(null));
                 }
             }
             finally
@@ -130,14 +142,21 @@ namespace TestPanels.Tests
         }
 
         // "Load panel ...": the sample DLL is opened and the sample panel picked, then the
-        // select dialog is closed with the given result. Returns the hosted control, if any.
-        private static Control LoadSamplePanel(TestPanelsTool tool, DialogResult result)
+        // select dialog is closed with the given result. Returns the hosted control, if any; the
+        // dialogs answered go to dialogs, the open-file one tagged with the folder it showed.
+        private static Control LoadSamplePanel(TestPanelsTool tool, DialogResult result, List<Form> dialogs = null)
         {
-            AnswerDialogs(
+            AnswerDialogs(dialogs,
                 openFile =>
                 {
-                    All<ComboBox>(openFile).Single(fileName => fileName.DropDownStyle == ComboBoxStyle.DropDown).Text = SampleDll;
-                    All<Button>(openFile).First(button => button.Text == "Open").PerformClick();
+                    openFile.Tag = All<Control>(openFile).Single(control => control.GetType().Name == "DirComboBox").Text;
+                    // The sample's folder is opened first, so that is the folder the dialog keeps
+                    // for next time rather than the one it started in.
+                    foreach (string path in new[] { Path.GetDirectoryName(SampleDll), SampleDll })
+                    {
+                        All<ComboBox>(openFile).Single(fileName => fileName.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                        All<Button>(openFile).First(button => button.Text == "Open").PerformClick();
+                    }
                 },
                 select =>
                 {
@@ -150,12 +169,13 @@ namespace TestPanels.Tests
 
         private static void CreateDialogBoxList(TestPanelsTool tool)
         {
-            AnswerDialogs(message => message.Close());
+            AnswerDialogs(null, message => message.Close());
             Find<Button>(tool, "createDialogBoxListButton").PerformClick();
         }
 
-        // Answers, in order, each modal dialog that the next click opens, as a user would.
-        private static void AnswerDialogs(params Action<Form>[] answers)
+        // Answers, in order, each modal dialog that the next click opens, as a user would, and
+        // adds it to answeredDialogs when that is given.
+        private static void AnswerDialogs(List<Form> answeredDialogs, params Action<Form>[] answers)
         {
             Queue<Action<Form>> pending = new Queue<Action<Form>>(answers);
             Form answered = null;
@@ -166,6 +186,10 @@ namespace TestPanels.Tests
                 if (dialog != null && dialog != answered)
                 {
                     answered = dialog;
+                    if (answeredDialogs != null)
+                    {
+                        answeredDialogs.Add(dialog);
+                    }
                     pending.Dequeue()(dialog);
                     if (pending.Count == 0)
                     {
