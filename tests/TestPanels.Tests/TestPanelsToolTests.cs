@@ -152,10 +152,12 @@ namespace TestPanels.Tests
                     openFile.Tag = All<Control>(openFile).Single(control => control.GetType().Name == "DirComboBox").Text;
                     // The sample's folder is opened first, so that is the folder the dialog keeps
                     // for next time rather than the one it started in.
+                    ComboBox fileName = All<ComboBox>(openFile).Single(comboBox => comboBox.DropDownStyle == ComboBoxStyle.DropDown);
+                    Button open = All<Button>(openFile).First(button => button.Text == "Open");
                     foreach (string path in new[] { Path.GetDirectoryName(SampleDll), SampleDll })
                     {
-                        All<ComboBox>(openFile).Single(fileName => fileName.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                        All<Button>(openFile).First(button => button.Text == "Open").PerformClick();
+                        fileName.Text = path;
+                        open.PerformClick();
                     }
                 },
                 select =>
