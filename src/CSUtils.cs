@@ -168,15 +168,15 @@ namespace TestPanels
                 _asm = Assembly.LoadFrom(assemblyPath);
             }
 
-            Assembly _englishAsm = null;
+            Assembly _frenchAsm = null;
             // Any failure to find or load the satellite assembly is ignored, so type lookup still
             // proceeds without it.
             try
             {
-                _englishAsm = _asm.GetSatelliteAssembly(CultureInfo.GetCultureInfo("fr"));
-                if (_englishAsm != null)
+                _frenchAsm = _asm.GetSatelliteAssembly(CultureInfo.GetCultureInfo("fr"));
+                if (_frenchAsm != null)
                 {
-                    Assembly.LoadFrom(_englishAsm.Location);
+                    Assembly.LoadFrom(_frenchAsm.Location);
                 }
             }
             catch (Exception)
@@ -235,12 +235,10 @@ namespace TestPanels
 
         public static string[] SplitAssemblyQualifiedName(string type)
         {
-            string[] _args;
             string[] sep = new string[] { SEPARATOR_INTER_ARGS };
             // Generic arguments inside brackets also contain ", ", so for generic types the
             // indexes no longer line up with type, assembly and culture.
-            _args = type.Split(sep, StringSplitOptions.RemoveEmptyEntries);
-            return _args;
+            return type.Split(sep, StringSplitOptions.RemoveEmptyEntries);
         } 
 
         #endregion
