@@ -108,8 +108,7 @@ namespace TestPanels
             string[] dllFiles = Directory.GetFiles(".", "*.dll",
                                 System.IO.SearchOption.TopDirectoryOnly);
 
-            Type baseType = Type.GetType("GUILibraryInterfaces.BaseClassContainer.PanelContainer,GUILibraryInterfaces");
-            Type titleUIConvertible = Type.GetType("GUILibraryInterfaces.DialogBox.PSDialogBoxGeneric,GUILibraryInterfaces");
+            Type dialogBoxType = Type.GetType("GUILibraryInterfaces.DialogBox.PSDialogBoxGeneric,GUILibraryInterfaces");
             BindingFlags flags =
                 BindingFlags.InvokeMethod | BindingFlags.Public | BindingFlags.NonPublic
                  | BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.GetProperty;
@@ -137,10 +136,9 @@ namespace TestPanels
                     foreach(Type t in types)
                     {
                         this.PerformLayout();
-                        Type titleUI = Type.GetType("GUILibraryInterfaces.DialogBox.PSDialogBoxGeneric,GUILibraryInterfaces");
                         // Only PSDialogBoxGeneric subclasses are created. Any that throw while
                         // being created or asked for a Title are skipped.
-                        if (t != null && titleUI.IsAssignableFrom(t))
+                        if (t != null && dialogBoxType.IsAssignableFrom(t))
                         {
                             try
                             {
@@ -148,15 +146,13 @@ namespace TestPanels
                                 {
                                     if( psDialogBox != null)
                                     {
-                                        string line= string.Empty;
-                                        String t2 = (String)titleUIConvertible.InvokeMember("Title", flags, null, psDialogBox, null);
+                                        string title = (string)dialogBoxType.InvokeMember("Title", flags, null, psDialogBox, null);
                                         // Dialogs with a null or empty title are left out.
-                                        if (!string.IsNullOrEmpty(t2))
+                                        if (!string.IsNullOrEmpty(title))
                                         {
                                             // Each line is the full type name and the title separated
                                             // by a semicolon, for example "Ns.OpenDialog;Open file".
-                                            line = t.FullName+";" + t2;
-                                            listBox1.Items.Add(line);
+                                            listBox1.Items.Add(t.FullName + ";" + title);
                                         }
                                     }
                                 }
