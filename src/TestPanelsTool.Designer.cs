@@ -84,8 +84,8 @@ namespace TestPanels
             // panelContainer
             // 
             this.panelContainer.AutoSize = true;
-            this.panelContainer.AutoSizeMode = ((System.Windows.Forms.AutoSizeMode)((System.Windows.Forms.AutoSizeMode.GrowAndShrink)));
-            this.panelContainer.BorderStyle = ((System.Windows.Forms.BorderStyle)((System.Windows.Forms.BorderStyle.Fixed3D)));
+            this.panelContainer.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.panelContainer.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.panelContainer.Location = new System.Drawing.Point(64, 80);
             this.panelContainer.Name = "panelContainer";
             this.panelContainer.Size = new System.Drawing.Size(4, 4);
